@@ -2,9 +2,7 @@ using System.Windows.Forms;
 
 
 using Ice.Lib.Framework;
-using Ice.Lib.ExtendedProperties;
 using Ice.Core;
-using Ice.UI.FormFunctions;
 
 
 namespace Erp.UI.Proc.LockBoxProcess

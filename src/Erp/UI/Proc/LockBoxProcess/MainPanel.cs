@@ -4,9 +4,7 @@ using System.Drawing;
 
 
 using Ice.Lib.Framework;
-using Ice.Lib.ExtendedProperties;
 using Ice.Core;
-using Ice.UI.FormFunctions;
 
 using Erp.Adapters;
 

@@ -3,10 +3,7 @@ using System.Windows;
 using System.Windows.Forms;
 
 using Ice.Lib.Framework;
-using Ice.Lib.Searches;
 using Ice.Core;
-using Ice.Adapters;
-using Ice.UI.FormFunctions;
 
 using Erp.Adapters;
 
