@@ -178,7 +178,10 @@ namespace Ice.Lib.Framework
 		protected override void OnLoad(EventArgs e)
 		{
 			foreach (EpiTextBox box in Descendants(this).OfType<EpiTextBox>().Where(b => b.EpiBinding != null))
-				Bind(box, trans.EpiDataViews[box.EpiBinding.Split('.')[0]], box.EpiBinding.Split('.')[1]);
+			{
+				string[] viewAndColumn = box.EpiBinding.Split('.');
+				Bind(box, trans.EpiDataViews[viewAndColumn[0]], viewAndColumn[1]);
+			}
 			// Added last, so it docks before the panels that fill the form.
 			Controls.Add(menu);
 			base.OnLoad(e);
@@ -191,9 +194,10 @@ namespace Ice.Lib.Framework
 
 		private static void Bind(EpiTextBox box, EpiDataView view, string column)
 		{
-			Action reread = () => box.Text = view.HasRow ? Convert.ToString(view.dataView[view.Row][column]) : "";
+			Func<string> value = () => view.HasRow ? Convert.ToString(view.dataView[view.Row][column]) : "";
+			Action reread = () => box.Text = value();
 			reread();
-			box.TextChanged += (s, e) => { if (view.HasRow && box.Text != Convert.ToString(view.dataView[view.Row][column])) view.dataView[view.Row][column] = box.Text; };
+			box.TextChanged += (s, e) => { if (view.HasRow && box.Text != value()) view.dataView[view.Row][column] = box.Text; };
 			view.EpiViewNotification += (s, e) => reread();
 			view.dataView.ListChanged += (s, e) => reread();
 		}
