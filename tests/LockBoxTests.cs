@@ -70,7 +70,7 @@ public class LockBoxTests : IDisposable
 	}
 
 	[Fact]
-	public void AgentTaskBringsItsGroupBackButNotIntoAnEmptyTable()
+	public void AgentTaskBringsItsGroupBackEvenIntoAnEmptyTable()
 	{
 		Open("agent4");
 		box.Text = "G4";
@@ -83,7 +83,9 @@ public class LockBoxTests : IDisposable
 
 		trans.ClearDataSets();
 		trans.GetParamsFromAgent("agent4", 4, 40);
-		Assert.Empty(View.dataView);
+		Assert.Equal("G4", Group);
+		trans.GetParamsFromAgent("agent4", 4, 41);
+		Assert.Equal("G4", Group);
 	}
 
 	[Fact]

@@ -121,9 +121,9 @@ namespace Erp.Adapters
 			{
 				tempProsData = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
 
-				// Fetched parameters replace local data only when a LockBoxParam row already
-				// exists; with none, they are discarded.
-				if( procData.LockBoxParam.Count > 0 )
+				// Fetched parameters replace local data only when they hold a LockBoxParam row;
+				// an empty fetch leaves local data as it is.
+				if( tempProsData.LockBoxParam.Count > 0 )
 				{
 					procData.Clear();
 					procData.Merge(tempProsData, false, System.Data.MissingSchemaAction.Ignore);
