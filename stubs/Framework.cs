@@ -136,8 +136,8 @@ namespace Ice.Lib.Framework
 
 		protected abstract void adapterRunDirect();
 		protected abstract bool adapterGetNewParameters();
-		protected abstract void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum);
-		protected abstract void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum);
+		protected abstract void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum);
+		protected abstract void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum);
 		protected abstract bool adapterSaveDefaults();
 		protected abstract bool adapterGetDefaults();
 		protected abstract bool adapterRemoveDefaults(string paramSetID);

@@ -113,13 +113,13 @@ namespace Erp.Adapters
 
 		/// <summary> Get parameters from a scheduled agent task
 		/// </summary>
-		public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			Erp.Proc.LockBoxDataSet tempProsData; 
 			bool success=true;
 			try
 			{
-				tempProsData = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+				tempProsData = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
 				// Fetched parameters replace local data only when they hold a LockBoxParam row;
 				// an empty fetch leaves local data as it is.
@@ -172,13 +172,13 @@ namespace Erp.Adapters
 
 		/// <summary> SubmitToAgent to Submit to Agent
 		/// </summary>
-		public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			bool success = true;
 			try
 			{
 				// Uses the same process name as SaveProcessTask.
-				procBO.SubmitToAgent(procData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.LockBoxProcess" );
+				procBO.SubmitToAgent(procData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.LockBoxProcess" );
 			}
 			catch
 			{
