@@ -91,17 +91,17 @@ namespace Erp.Adapters
 		/// </summary>
 		public bool GetNewParameters()
 		{
-			Erp.Proc.LockBoxDataSet tempProsData; 
+			Erp.Proc.LockBoxDataSet tempProcData; 
 			bool success=true;
 			try
 			{
 				// Cleared before the server call, so a failed call leaves the parameter table
 				// empty.
 				procData.Clear();
-				tempProsData = procBO.GetNewParameters();
+				tempProcData = procBO.GetNewParameters();
 				// preserveChanges false lets server values overwrite local ones; columns unknown
 				// to the local schema are dropped.
-				procData.Merge(tempProsData, false, System.Data.MissingSchemaAction.Ignore);
+				procData.Merge(tempProcData, false, System.Data.MissingSchemaAction.Ignore);
 			}
 			catch
 			{
@@ -115,18 +115,18 @@ namespace Erp.Adapters
 		/// </summary>
 		public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
-			Erp.Proc.LockBoxDataSet tempProsData; 
+			Erp.Proc.LockBoxDataSet tempProcData; 
 			bool success=true;
 			try
 			{
-				tempProsData = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
+				tempProcData = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
 				// Fetched parameters replace local data only when they hold a LockBoxParam row;
 				// an empty fetch leaves local data as it is.
-				if( tempProsData.LockBoxParam.Count > 0 )
+				if( tempProcData.LockBoxParam.Count > 0 )
 				{
 					procData.Clear();
-					procData.Merge(tempProsData, false, System.Data.MissingSchemaAction.Ignore);
+					procData.Merge(tempProcData, false, System.Data.MissingSchemaAction.Ignore);
 				}
 			}
 			catch
